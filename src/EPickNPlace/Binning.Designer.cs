@@ -32,6 +32,12 @@ namespace EPickNPlace
         {
             this.components = new System.ComponentModel.Container();
             this.dgvPartOrderFile = new System.Windows.Forms.DataGridView();
+            this.PlacementIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CytariaPN = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Package = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BinId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.moveToEndToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -42,6 +48,7 @@ namespace EPickNPlace
             this.butDown = new System.Windows.Forms.Button();
             this.butUp = new System.Windows.Forms.Button();
             this.butStart = new System.Windows.Forms.Button();
+            this.butUndo = new System.Windows.Forms.Button();
             this.butOrderByFile = new System.Windows.Forms.Button();
             this.cbSortPrimary = new System.Windows.Forms.ComboBox();
             this.Order = new System.Windows.Forms.Button();
@@ -61,6 +68,13 @@ namespace EPickNPlace
             // 
             this.dgvPartOrderFile.AllowUserToAddRows = false;
             this.dgvPartOrderFile.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPartOrderFile.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PlacementIndex,
+            this.Id,
+            this.CytariaPN,
+            this.Package,
+            this.BinId,
+            this.Description});
             this.dgvPartOrderFile.ContextMenuStrip = this.contextMenuStrip1;
             this.dgvPartOrderFile.Location = new System.Drawing.Point(12, 41);
             this.dgvPartOrderFile.Name = "dgvPartOrderFile";
@@ -69,6 +83,36 @@ namespace EPickNPlace
             this.dgvPartOrderFile.Size = new System.Drawing.Size(858, 365);
             this.dgvPartOrderFile.TabIndex = 0;
             this.dgvPartOrderFile.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartOrderFile_CellContentClick);
+            // 
+            // PlacementIndex
+            // 
+            this.PlacementIndex.HeaderText = "PlacementIndex";
+            this.PlacementIndex.Name = "PlacementIndex";
+            // 
+            // Id
+            // 
+            this.Id.HeaderText = "Id";
+            this.Id.Name = "Id";
+            // 
+            // CytariaPN
+            // 
+            this.CytariaPN.HeaderText = "CytariaPN";
+            this.CytariaPN.Name = "CytariaPN";
+            // 
+            // Package
+            // 
+            this.Package.HeaderText = "Package";
+            this.Package.Name = "Package";
+            // 
+            // BinId
+            // 
+            this.BinId.HeaderText = "BinId";
+            this.BinId.Name = "BinId";
+            // 
+            // Description
+            // 
+            this.Description.HeaderText = "Description";
+            this.Description.Name = "Description";
             // 
             // contextMenuStrip1
             // 
@@ -159,6 +203,16 @@ namespace EPickNPlace
             this.butStart.UseVisualStyleBackColor = true;
             this.butStart.Click += new System.EventHandler(this.butStart_Click);
             // 
+            // butUndo
+            // 
+            this.butUndo.Location = new System.Drawing.Point(13, 153);
+            this.butUndo.Name = "butUndo";
+            this.butUndo.Size = new System.Drawing.Size(113, 23);
+            this.butUndo.TabIndex = 8;
+            this.butUndo.Text = "Undo";
+            this.butUndo.UseVisualStyleBackColor = true;
+            this.butUndo.Click += new System.EventHandler(this.butUndo_Click);
+            // 
             // butOrderByFile
             // 
             this.butOrderByFile.Location = new System.Drawing.Point(12, 11);
@@ -200,7 +254,7 @@ namespace EPickNPlace
             this.cbSortSecondary.FormattingEnabled = true;
             this.cbSortSecondary.Items.AddRange(new object[] {
             "Prefix",
-            "PartNumber",
+            "Part Number",
             "Description",
             "Value",
             "Package"});
@@ -215,7 +269,7 @@ namespace EPickNPlace
             this.cbSortTertiary.FormattingEnabled = true;
             this.cbSortTertiary.Items.AddRange(new object[] {
             "Prefix",
-            "PartNumber",
+            "Part Number",
             "Description",
             "Value",
             "Package"});
@@ -231,9 +285,10 @@ namespace EPickNPlace
             this.groupBox2.Controls.Add(this.butEnd);
             this.groupBox2.Controls.Add(this.butDown);
             this.groupBox2.Controls.Add(this.butUp);
+            this.groupBox2.Controls.Add(this.butUndo);
             this.groupBox2.Location = new System.Drawing.Point(876, 173);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(132, 151);
+            this.groupBox2.Size = new System.Drawing.Size(132, 182);
             this.groupBox2.TabIndex = 15;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Order Tweaking";
@@ -331,5 +386,12 @@ namespace EPickNPlace
         private string lastMove = "None";
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbDNFList;
+        private System.Windows.Forms.Button butUndo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PlacementIndex;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CytariaPN;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Package;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BinId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Description;
     }
 }

@@ -17,7 +17,7 @@ namespace EPickNPlace
         }
 
         /// <summary>
-        /// This rebuilds the list in on-screen order, reading cells by position. Cells 0, 2 and 5
+        /// This rebuilds the list in on-screen order, reading cells by position. Cells 0, 1, 2 and 5
         /// must be non-null because ToString is called on them directly. Cells 3 and 4 may be
         /// empty.
         /// </summary>
@@ -28,6 +28,7 @@ namespace EPickNPlace
             {
                 RalvaVik.PickNPlaceEntry pnpe = new RalvaVik.PickNPlaceEntry ();
                 pnpe.PlacementIndex = dgvr.Cells[0].Value.ToString();
+                pnpe.Id = dgvr.Cells[1].Value.ToString();
                 pnpe.CytariaPN = dgvr.Cells[2].Value.ToString();
                 pnpe.Description = dgvr.Cells[5].Value.ToString();
 
@@ -189,10 +190,26 @@ namespace EPickNPlace
             RenumberDGV();
         }
 
+        /// <summary>
+        /// For each order file entry in turn, the rows whose part number starts with its PNPrefix
+        /// and whose package starts with its Package move, in their order, after the rows placed
+        /// so far. Rows that no entry matches follow. Returns the number of rows placed.
+        /// </summary>
         private int OrderUniqueListByBinOrderFile()
         {
             int dgvlistIndex = 0;
-
+            foreach (PickListOrderFile.PickListOrderFileEntry entry in pickListOrderFile.pickListOrderFileEntries)
+            {
+                for (int i = dgvlistIndex; i < dgvPartOrderFile.Rows.Count; i++)
+                {
+                    DataGridViewRow row = dgvPartOrderFile.Rows[i];
+                    if (row.Cells[2].Value.ToString().StartsWith(entry.PNPrefix) && row.Cells[3].Value.ToString().StartsWith(entry.Package))
+                    {
+                        dgvPartOrderFile.Rows.Remove(row);
+                        dgvPartOrderFile.Rows.Insert(dgvlistIndex++, row);
+                    }
+                }
+            }
             return dgvlistIndex;
         }
 
@@ -217,7 +234,7 @@ namespace EPickNPlace
                 string[] DNFCodes = tbDNFList.Text.Trim().Split(',');
                 pickNPlaceList.MarkUniqueDNFs(DNFCodes);
                 pickNPlaceList.AddUniqueIndexes();
-                dgvPartOrderFile.DataSource = pickNPlaceList.UniquePickNPlaceListItems;
+                LoadDGVfromUniqueList();
                 dgvPartOrderFile.Sort(dgvPartOrderFile.Columns["PlacementIndex"], System.ComponentModel.ListSortDirection.Descending);
             }
         }
@@ -269,6 +286,7 @@ namespace EPickNPlace
             // The keys are the combo boxes' display text, so they must match the names
             // SortUniqueList expects.
             pickNPlaceList.SortUniqueList(cbSortPrimary.Text, cbSortSecondary.Text, cbSortTertiary.Text);
+            LoadDGVfromUniqueList();
             RenumberDGV();
         }
 
@@ -300,7 +318,7 @@ namespace EPickNPlace
             }
 
             pickNPlaceList.MarkUniqueDNFs(dnfs.ToArray());
-
+            LoadDGVfromUniqueList();
             RenumberDGV();
         }
     }

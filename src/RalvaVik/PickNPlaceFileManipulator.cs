@@ -87,9 +87,22 @@ namespace RalvaVik
             return 0;
         }
 
+        /// <summary>
+        /// Orders the placements by bin; placements of one bin keep their order.
+        /// </summary>
         public int SortByBin()
         {
+            Refill(PickNPlaceListItems, PickNPlaceListItems.OrderBy(x => x, Comparer<PickNPlaceEntry>.Create(CompareBins)).ToList());
             return 0;
+        }
+
+        static void Refill(BindingList<PickNPlaceEntry> list, List<PickNPlaceEntry> items)
+        {
+            list.Clear();
+            foreach (PickNPlaceEntry item in items)
+            {
+                list.Add(item);
+            }
         }
 
         /// <summary>
@@ -169,6 +182,17 @@ namespace RalvaVik
 
             }
 
+            // Stable sorts by the last key first leave the list ordered by A, then B, then C; a
+            // key still null takes no part.
+            List<PickNPlaceEntry> sorted = UniquePickNPlaceListItems.ToList();
+            foreach (Func<PickNPlaceEntry, object> orderByFunc in new[] { orderByFuncC, orderByFuncB, orderByFuncA })
+            {
+                if (orderByFunc != null)
+                {
+                    sorted = sorted.OrderBy(orderByFunc).ToList();
+                }
+            }
+            Refill(UniquePickNPlaceListItems, sorted);
             return 0;
         }
 

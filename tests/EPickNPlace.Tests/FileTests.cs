@@ -20,7 +20,8 @@ namespace EPickNPlace.Tests
             "C1,CY-200,Cap 100n,BOT,0,5.0,7.5,0402,2,100n\n" +
             "R2,CY-100,\"Resistor 10k, 1%\",TOP,0,12.5,20.1,0603,1,10k\n" +
             "TP1,CY-400,Test point,TOP,0,1.0,1.0,,4,\n" +
-            "U1,CY-300,MCU,TOP,180,30.0,30.0,QFN32,3,\n";
+            "U1,CY-300,MCU,TOP,180,30.0,30.0,QFN32,3,\n" +
+            "R3,CY-050,Resistor 1k,TOP,0,3.0,4.0,0402,5,1k\n";
 
         internal static PickNPlaceFileManipulator Load(string text)
         {
@@ -73,15 +74,15 @@ namespace EPickNPlace.Tests
         {
             PickNPlaceFileManipulator pnp = Load(Board);
             pnp.GenerateUniqueComponentList();
-            Assert.Equal(new[] { "R", "C", "TP", "U" }, pnp.UniquePickNPlaceListItems.Select(x => x.Id));
-            Assert.Equal(new[] { "0603 0", "0402 1", " 2", "QFN32 3" }, pnp.UniquePickNPlaceListItems.Select(x => x.Package));
+            Assert.Equal(new[] { "R", "C", "TP", "U", "R" }, pnp.UniquePickNPlaceListItems.Select(x => x.Id));
+            Assert.Equal(new[] { "0603 0", "0402 1", " 2", "QFN32 3", "0402 4" }, pnp.UniquePickNPlaceListItems.Select(x => x.Package));
 
             pnp.MarkUniqueDNFs(new[] { "TP" });
             pnp.AddUniqueIndexes();
-            Assert.Equal(new[] { "000", "001", "DNF", "002" }, pnp.UniquePickNPlaceListItems.Select(x => x.PlacementIndex));
+            Assert.Equal(new[] { "000", "001", "DNF", "002", "003" }, pnp.UniquePickNPlaceListItems.Select(x => x.PlacementIndex));
 
             pnp.AssignBins();
-            Assert.Equal(new[] { "000", "001", "000", "DNF", "002" }, pnp.PickNPlaceListItems.Select(x => x.PlacementIndex));
+            Assert.Equal(new[] { "000", "001", "000", "DNF", "002", "003" }, pnp.PickNPlaceListItems.Select(x => x.PlacementIndex));
         }
 
         [Fact]
