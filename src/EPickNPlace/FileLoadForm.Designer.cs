@@ -29,6 +29,7 @@ namespace EPickNPlace
             this.tbProjectFile = new System.Windows.Forms.TextBox();
             this.butOK = new System.Windows.Forms.Button();
             this.butCancel = new System.Windows.Forms.Button();
+            this.butEigerZip = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // butLoadAltImageFile
@@ -169,11 +170,22 @@ namespace EPickNPlace
             this.butCancel.Text = "Cancel";
             this.butCancel.UseVisualStyleBackColor = true;
             // 
+            // butEigerZip
+            // 
+            this.butEigerZip.Location = new System.Drawing.Point(12, 118);
+            this.butEigerZip.Name = "butEigerZip";
+            this.butEigerZip.Size = new System.Drawing.Size(115, 25);
+            this.butEigerZip.TabIndex = 58;
+            this.butEigerZip.Text = "Manufacture Zip";
+            this.butEigerZip.UseVisualStyleBackColor = true;
+            this.butEigerZip.Click += new System.EventHandler(this.butEigerZip_Click);
+            // 
             // FileLoadForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1184, 361);
+            this.Controls.Add(this.butEigerZip);
             this.Controls.Add(this.butCancel);
             this.Controls.Add(this.butOK);
             this.Controls.Add(this.tbProjectFile);
@@ -210,5 +222,6 @@ namespace EPickNPlace
         private System.Windows.Forms.Button butOK;
         private System.Windows.Forms.Button butLoadTopImageFile;
         private System.Windows.Forms.Button butCancel;
+        private System.Windows.Forms.Button butEigerZip;
     }
 }

@@ -208,21 +208,21 @@ namespace EPickNPlace
                         {
                             // entry.Name has no folder part, so a match can come from any folder
                             // in the archive. When two entries match, the later one overwrites the
-                            // earlier file. The boxes get only the bare name, not basePath.
+                            // earlier file. The boxes get the path the file is written to.
                             if (entry.Name == PNPfileName)
                             {
                                 entry.ExtractToFile(basePath + "\\" + entry.Name, true);
-                                tbPKPFile.Text = entry.Name;
+                                tbPKPFile.Text = basePath + "\\" + entry.Name;
                             }
                             if (entry.Name == TopImageFileName)
                             {
                                 entry.ExtractToFile(basePath + "\\" + entry.Name, true);
-                                tbTopImage.Text = entry.Name;
+                                tbTopImage.Text = basePath + "\\" + entry.Name;
                             }
                             if (entry.Name == BotImageFileName)
                             {
                                 entry.ExtractToFile(basePath + "\\" + entry.Name, true);
-                                tbBottomImage.Text = entry.Name;
+                                tbBottomImage.Text = basePath + "\\" + entry.Name;
                             }
                         }
                     }
