@@ -17,8 +17,8 @@ namespace EPickNPlace
         }
 
         /// <summary>
-        /// This rebuilds the list in on-screen order, reading cells by position. Cells 0, 1, 2 and 5
-        /// must be non-null because ToString is called on them directly. Cells 3 and 4 may be
+        /// This rebuilds the list in on-screen order, reading cells by position. Cells 0, 1 and 2
+        /// must be non-null because ToString is called on them directly. Cells 3, 4 and 5 may be
         /// empty.
         /// </summary>
         private void butOK_Click(object sender, EventArgs e)
@@ -30,7 +30,7 @@ namespace EPickNPlace
                 pnpe.PlacementIndex = dgvr.Cells[0].Value.ToString();
                 pnpe.Id = dgvr.Cells[1].Value.ToString();
                 pnpe.CytariaPN = dgvr.Cells[2].Value.ToString();
-                pnpe.Description = dgvr.Cells[5].Value.ToString();
+                pnpe.Description = dgvr.Cells[5].Value?.ToString();
 
                 if (dgvr.Cells[3].Value != null)
                 {

@@ -14,7 +14,7 @@ namespace EPickNPlace
             public const int ProjectOpenMode = 2;
         } 
         private Project Project;
-        private string basePath = "";
+        private string basePath = Path.GetFullPath("Temp");
         /// <summary>
         /// Every handler writes its choices into this same Project, so the caller sees them after
         /// the dialog closes.
@@ -183,13 +183,13 @@ namespace EPickNPlace
                 string PNPfileName = "";
                 // Archives without "MANUFACTURE" in their file name are ignored without any
                 // message. The case must match exactly.
-                if (dlg.FileName.Contains("MANUFACTURE"))
+                if (Path.GetFileName(dlg.FileName).Contains("MANUFACTURE"))
                 {
                     FolderBrowserDialog dlg2 = new FolderBrowserDialog();
                     if (dlg2.ShowDialog() == DialogResult.OK)
                     {
                         // If the folder dialog is cancelled, basePath keeps the folder from an
-                        // earlier import.
+                        // earlier import, or else the Temp folder.
                         basePath = dlg2.SelectedPath;
                     }
 
@@ -201,7 +201,7 @@ namespace EPickNPlace
                     TopImageFileName = BasicName + "TopImage.bmp";
                     BotImageFileName = BasicName + "BotImage.bmp";
                     PNPfileName = BasicName + "PKP.csv";
-                    Directory.CreateDirectory("Temp");
+                    Directory.CreateDirectory(basePath);
                     using (ZipArchive archive = ZipFile.Open(dlg.FileName, ZipArchiveMode.Read))
                     {
                         foreach (ZipArchiveEntry entry in archive.Entries)

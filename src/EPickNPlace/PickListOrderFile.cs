@@ -56,9 +56,8 @@ namespace EPickNPlace
             catch (System.Exception)
             {
                 MessageBox.Show("Something went wrong while trying to read a csv file");
+                return -1;
             }
-            // Always returns 0, whether the read succeeded or failed, so callers cannot use the
-            // result to detect a failed load.
             return 0;
         }
     }

@@ -64,6 +64,7 @@ namespace RalvaVik
             catch (Exception e)
             {
                 MessageBox.Show("Something went wrong while trying to read a csv file");
+                return -1;
             }
             return 0;
         }

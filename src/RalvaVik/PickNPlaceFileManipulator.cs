@@ -254,6 +254,7 @@ namespace RalvaVik
             catch (Exception e)
             {
                 MessageBox.Show("Something went wrong while trying to read a csv file");
+                return -1;
             }
             return 0;
         }
@@ -372,7 +373,7 @@ namespace RalvaVik
         /// </summary>
         public int GenerateUniqueComponentList()
         {
-            int i = 0;
+            int i = UniquePickNPlaceListItems.Count;
             foreach (PickNPlaceEntry pickNPlaceEntry in PickNPlaceListItems)
             {
                 if(UniquePickNPlaceListItems.SingleOrDefault(x => x.CytariaPN == pickNPlaceEntry.CytariaPN) == null)

@@ -104,5 +104,17 @@ namespace EPickNPlace.Tests
                 pnp.PickNPlaceListItems.Select(x => x.Id + " " + x.PlacementIndex));
             Assert.Equal(new[] { "TP", "R", "U", "C", "R" }, pnp.UniquePickNPlaceListItems.Select(x => x.Id));
         }
+
+        [Fact]
+        public void OKTakesAFileWithoutDescriptions()
+        {
+            PickNPlaceFileManipulator noDescriptions = FileTests.Load("PartID,PN,Side,X,Y,Bin\nR1,A,TOP,1,2,1\nC1,B,TOP,3,4,2\n");
+            using (Binning binning = new Binning(noDescriptions))
+            {
+                binning.Show();
+                FormTests.Find<Button>(binning, "butOK").PerformClick();
+            }
+            Assert.Equal(new[] { "R1 000", "C1 001" }, noDescriptions.PickNPlaceListItems.Select(x => x.Id + " " + x.PlacementIndex));
+        }
     }
 }
