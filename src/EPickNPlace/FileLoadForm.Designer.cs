@@ -157,7 +157,7 @@ namespace EPickNPlace
             this.butOK.TabIndex = 56;
             this.butOK.Text = "OK";
             this.butOK.UseVisualStyleBackColor = true;
-            this.butOK.Click += new System.EventHandler(this.button3_Click);
+            this.butOK.Click += new System.EventHandler(this.butOK_Click);
             // 
             // butCancel
             // 
@@ -210,7 +210,6 @@ namespace EPickNPlace
         private System.Windows.Forms.Button butLoadAltImageFile;
         private System.Windows.Forms.TextBox tbAltTopImage;
         private System.Windows.Forms.Button butLoadPKPFile;
-        private System.Windows.Forms.Button butLoadImageFile;
         private System.Windows.Forms.TextBox tbTopImage;
         private System.Windows.Forms.TextBox tbPKPFile;
         private System.Windows.Forms.Button butAltBottomImageFile;

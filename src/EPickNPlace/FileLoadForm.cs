@@ -90,7 +90,7 @@ namespace EPickNPlace
         private void butLoadTopImageFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = dlg.Filter = "BMP Files (*.bmp)|*.bmp|All files (*.*)|*.*";
+            dlg.Filter = "BMP Files (*.bmp)|*.bmp|All files (*.*)|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Project.ProjectFile.TopImageFileName = dlg.FileName;
@@ -101,7 +101,7 @@ namespace EPickNPlace
         private void butLoadAltImageFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = dlg.Filter = "JPG Files (*.jpg)|*.jpg|All files (*.*)|*.*";
+            dlg.Filter = "JPG Files (*.jpg)|*.jpg|All files (*.*)|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Project.ProjectFile.AltTopImageFile = dlg.FileName;
@@ -133,7 +133,7 @@ namespace EPickNPlace
         /// back for these three fields only. The alternate images are set only through their browse
         /// buttons.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void butOK_Click(object sender, EventArgs e)
         {
             Project.ProjectFile.TopImageFileName = tbTopImage.Text;
             Project.ProjectFile.BottomImageFile = tbBottomImage.Text;
@@ -148,7 +148,7 @@ namespace EPickNPlace
         private void butBottomImageFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = dlg.Filter = "BMP Files (*.bmp)|*.bmp|All files (*.*)|*.*";
+            dlg.Filter = "BMP Files (*.bmp)|*.bmp|All files (*.*)|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Project.ProjectFile.BottomImageFile = dlg.FileName;
@@ -159,7 +159,7 @@ namespace EPickNPlace
         private void butAltBottomImageFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = dlg.Filter = "JPG Files (*.jpg)|*.jpg|All files (*.*)|*.*";
+            dlg.Filter = "JPG Files (*.jpg)|*.jpg|All files (*.*)|*.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Project.ProjectFile.AltBottomImageFile = dlg.FileName;
