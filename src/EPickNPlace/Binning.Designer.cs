@@ -39,10 +39,10 @@ namespace EPickNPlace
             this.BinId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.moveToEndToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveToStartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.moveToEndToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveToEndToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.butOK = new System.Windows.Forms.Button();
             this.butEnd = new System.Windows.Forms.Button();
             this.butDown = new System.Windows.Forms.Button();
@@ -117,19 +117,19 @@ namespace EPickNPlace
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.moveToEndToolStripMenuItem,
+            this.moveToStartToolStripMenuItem,
             this.moveUpToolStripMenuItem,
             this.moveDownToolStripMenuItem,
-            this.moveToEndToolStripMenuItem1});
+            this.moveToEndToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(147, 92);
             // 
-            // moveToEndToolStripMenuItem
+            // moveToStartToolStripMenuItem
             // 
-            this.moveToEndToolStripMenuItem.Name = "moveToEndToolStripMenuItem";
-            this.moveToEndToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
-            this.moveToEndToolStripMenuItem.Text = "Move To Start";
-            this.moveToEndToolStripMenuItem.Click += new System.EventHandler(this.butStart_Click);
+            this.moveToStartToolStripMenuItem.Name = "moveToStartToolStripMenuItem";
+            this.moveToStartToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
+            this.moveToStartToolStripMenuItem.Text = "Move To Start";
+            this.moveToStartToolStripMenuItem.Click += new System.EventHandler(this.butStart_Click);
             // 
             // moveUpToolStripMenuItem
             // 
@@ -145,12 +145,12 @@ namespace EPickNPlace
             this.moveDownToolStripMenuItem.Text = "Move Down";
             this.moveDownToolStripMenuItem.Click += new System.EventHandler(this.butDown_Click);
             // 
-            // moveToEndToolStripMenuItem1
+            // moveToEndToolStripMenuItem
             // 
-            this.moveToEndToolStripMenuItem1.Name = "moveToEndToolStripMenuItem1";
-            this.moveToEndToolStripMenuItem1.Size = new System.Drawing.Size(146, 22);
-            this.moveToEndToolStripMenuItem1.Text = "Move To End";
-            this.moveToEndToolStripMenuItem1.Click += new System.EventHandler(this.butMoveToEnd_Click);
+            this.moveToEndToolStripMenuItem.Name = "moveToEndToolStripMenuItem";
+            this.moveToEndToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
+            this.moveToEndToolStripMenuItem.Text = "Move To End";
+            this.moveToEndToolStripMenuItem.Click += new System.EventHandler(this.butMoveToEnd_Click);
             // 
             // butOK
             // 
@@ -367,13 +367,13 @@ namespace EPickNPlace
         private System.Windows.Forms.DataGridView dgvPartOrderFile;
         private System.Windows.Forms.Button butOK;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem moveToEndToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveToStartToolStripMenuItem;
         private System.Windows.Forms.Button butEnd;
         private System.Windows.Forms.Button butDown;
         private System.Windows.Forms.Button butUp;
         private System.Windows.Forms.ToolStripMenuItem moveUpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem moveDownToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem moveToEndToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem moveToEndToolStripMenuItem;
         private System.Windows.Forms.Button butStart;
         private System.Windows.Forms.Button butOrderByFile;
         private System.Windows.Forms.ComboBox cbSortPrimary;

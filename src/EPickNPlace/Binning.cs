@@ -244,13 +244,13 @@ namespace EPickNPlace
             dgvPartOrderFile.Rows.Clear();
             foreach (RalvaVik.PickNPlaceEntry pnpe in pickNPlaceList.UniquePickNPlaceListItems)
             {
-                int AnIndex = dgvPartOrderFile.Rows.Add();
-                dgvPartOrderFile.Rows[AnIndex].Cells[0].Value = pnpe.PlacementIndex;
-                dgvPartOrderFile.Rows[AnIndex].Cells[1].Value = pnpe.Id;
-                dgvPartOrderFile.Rows[AnIndex].Cells[2].Value = pnpe.CytariaPN;
-                dgvPartOrderFile.Rows[AnIndex].Cells[3].Value = pnpe.Package;
-                dgvPartOrderFile.Rows[AnIndex].Cells[4].Value = pnpe.BinId;
-                dgvPartOrderFile.Rows[AnIndex].Cells[5].Value = pnpe.Description;
+                int rowIndex = dgvPartOrderFile.Rows.Add();
+                dgvPartOrderFile.Rows[rowIndex].Cells[0].Value = pnpe.PlacementIndex;
+                dgvPartOrderFile.Rows[rowIndex].Cells[1].Value = pnpe.Id;
+                dgvPartOrderFile.Rows[rowIndex].Cells[2].Value = pnpe.CytariaPN;
+                dgvPartOrderFile.Rows[rowIndex].Cells[3].Value = pnpe.Package;
+                dgvPartOrderFile.Rows[rowIndex].Cells[4].Value = pnpe.BinId;
+                dgvPartOrderFile.Rows[rowIndex].Cells[5].Value = pnpe.Description;
             }
         }
 
