@@ -4,9 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using GenericParsing;
-using System.ComponentModel;
-using Microsoft.VisualBasic.FileIO;
-using System.Xml.Serialization;
 
 namespace RalvaVik
 {
@@ -60,7 +57,7 @@ namespace RalvaVik
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("Something went wrong while trying to read a csv file");
                 return -1;

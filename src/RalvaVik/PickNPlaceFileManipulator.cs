@@ -10,9 +10,6 @@ namespace RalvaVik
 {
     public class PickNPlaceFileManipulator
     {
-        FileStream fs;
-        StreamReader sr;
-        GenericParser parser;
         public BindingList<PickNPlaceEntry> PickNPlaceListItems { get; set; }
         public BindingList<PickNPlaceEntry> UniquePickNPlaceListItems { get; set; }
 
@@ -251,7 +248,7 @@ namespace RalvaVik
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("Something went wrong while trying to read a csv file");
                 return -1;
@@ -318,15 +315,15 @@ namespace RalvaVik
         /// </summary>
         public bool HasAllPositionData()
         {
-            bool result = false;
+            bool missing = false;
             foreach (PickNPlaceEntry pickNPlaceEntry in PickNPlaceListItems)
             {
                 if (String.IsNullOrEmpty(pickNPlaceEntry.XLocation) || String.IsNullOrEmpty(pickNPlaceEntry.YLocation)) {
-                    result = true;
+                    missing = true;
                 }
             }
 
-            return !result;
+            return !missing;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using Microsoft.VisualBasic.FileIO;
 
 namespace GenericParsing
 {
-    public class GenericParser : IDisposable
+    public class GenericParserAdapter : IDisposable
     {
         TextFieldParser parser;
         string[] header;
@@ -68,9 +68,5 @@ namespace GenericParsing
         {
             parser?.Close();
         }
-    }
-
-    public class GenericParserAdapter : GenericParser
-    {
     }
 }
